@@ -172,10 +172,16 @@ public class GameUiControll : MonoBehaviour {
 						flipCnt[2]++;
 					}
 					// The first 11 frames in the air give nothing; after that each frame adds 0.5,
-					// so 30 airborne frames show about 9 coins. The later branches never run
-					// because airCnt >= 10 already matches.
+					// so 30 airborne frames show about 9 coins, from frame 100 on 0.7 and from
+					// frame 150 on 0.9.
 					if(airCnt <= 10){
 						Val = 0;
+					}else if(airCnt >= 150){
+						Val = Val + 0.9f;
+						cnt++;
+					}else if(airCnt >= 100){
+						Val = Val + 0.7f;
+						cnt++;
 					}else if(airCnt >= 10){
 						if(!airTime.active)
 						{
@@ -183,12 +189,6 @@ public class GameUiControll : MonoBehaviour {
 						}
 						
 						Val = Val + 0.5f;
-						cnt++;
-					}else if(airCnt >= 100){
-						Val = Val + 0.7f;
-						cnt++;
-					}else if(airCnt >= 150){
-						Val = Val + 0.9f;
 						cnt++;
 					}
 					airCnt++;

@@ -81,16 +81,14 @@ public class coinCollider : MonoBehaviour {
 			{
 				prefabManager.instance.grp10Set();
 			}
+				}
 
-						// These two checks sit inside the "ep" branch, so they only fire if the
-						// tag is "ep", and then neither can match.
 						if (col.tag == "curve") {
 								SoundManager.instance.PlayingSound ("curve");
 						}
 						if (col.tag == "happy") {
 								SoundManager.instance.PlayingSound ("happy");
 						}
-				}
 	}
 
 }
