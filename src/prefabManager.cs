@@ -615,7 +615,7 @@ public class prefabManager : MonoBehaviour
     /// </summary>
     string getPath()
     {
-        return Application.persistentDataPath + fileName;
+        return Application.persistentDataPath + "/" + fileName;
     }
     // Update is called once per frame
     void Update ()
