@@ -25,8 +25,12 @@ public static class Commands
 		switch (words[0]) {
 		case "tap":
 			Button button = Shown<Button>(arg);
-			if (button != null)
-				Host.Frame(() => Host.Click(button));
+			if (button != null) {
+				Host.Frame(() => {
+					if (!Host.Click(button))
+						Console.WriteLine("? " + arg + " is locked");
+				});
+			}
 			break;
 		case "hold":
 		case "release":

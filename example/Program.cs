@@ -12,6 +12,7 @@ public static class Program
 		Console.WriteLine(Commands.Help);
 		Scenes.Register();
 		Host.Load("titleScene");
+		Host.Frame();
 		string line;
 		while ((line = Console.ReadLine()) != null && Commands.Run(line)) {
 		}

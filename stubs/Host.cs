@@ -141,6 +141,7 @@ namespace StandIn
 		{
 			var map = new Dictionary<object, object>();
 			GameObject copy = CloneTree(original, null, map);
+			copy.name = original.name + "(Clone)";
 			roots.Add(copy);
 			var copies = new List<Component>();
 			foreach (object o in map.Values) {
