@@ -30,19 +30,15 @@ public static class Scenes
 		Host.Register("gameScene", Game);
 	}
 
-	static GameObject Obj(string name, GameObject parent, params Type[] types)
-	{
-		var go = new GameObject(name);
-		if (parent != null)
-			go.transform.parent = parent.transform;
-		foreach (Type type in types)
-			go.AddComponent(type);
-		return go;
-	}
+	static GameObject Obj(string name, GameObject parent, params Type[] types) { return Make(new GameObject(name), parent, types); }
 
-	static GameObject Ui(string name, GameObject parent, params Type[] types)
+	static GameObject Ui(string name, GameObject parent, params Type[] types) { return Make(new GameObject(name, typeof(RectTransform)), parent, types); }
+
+	/// <summary>
+	/// Parents the object first, so that components added below a prefab stay out of the scene.
+	/// </summary>
+	static GameObject Make(GameObject go, GameObject parent, Type[] types)
 	{
-		var go = new GameObject(name, typeof(RectTransform));
 		if (parent != null)
 			go.transform.parent = parent.transform;
 		foreach (Type type in types)

@@ -270,9 +270,11 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool mute;
-		public bool isPlaying;
 
-		public void Play() { isPlaying = true; }
+		/// <summary>
+		/// Music is not played here; `show` reports whether it is muted.
+		/// </summary>
+		public void Play() { }
 
 		/// <summary>
 		/// Prints the clip's name instead of playing it.
