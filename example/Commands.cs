@@ -35,7 +35,9 @@ public static class Commands
 		case "hold":
 		case "release":
 			bool held = words[0] == "hold";
-			if (Shown<Button>(arg) != null && Scenes.pedals.TryGetValue(arg, out Action<bool> pedal)) {
+			if (!Scenes.pedals.TryGetValue(arg, out Action<bool> pedal))
+				Console.WriteLine("? " + arg + " is not a pedal");
+			else if (Shown<Button>(arg) != null) {
 				Host.Frame(() => {
 					Host.Pointer(held);
 					pedal(held);
