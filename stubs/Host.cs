@@ -153,11 +153,8 @@ namespace StandIn
 					}
 				}
 			}
-			foreach (Component c in copies) {
-				if (c is Behaviour b)
-					behaviours.Add(b);
-				Call(c, "Awake");
-			}
+			foreach (Component c in copies)
+				Added(c);
 			return copy;
 		}
 
