@@ -108,6 +108,7 @@ public static class Commands
 			return;
 		}
 		Vector3 position = car.transform.position;
+		WheelCollider[] wheels = { car.frontL, car.frontR, car.backL, car.backR };
 		foreach (string pair in args.Split(' ', StringSplitOptions.RemoveEmptyEntries)) {
 			string[] kv = pair.Split('=');
 			float value = float.Parse(kv[1], CultureInfo.InvariantCulture);
@@ -115,11 +116,11 @@ public static class Commands
 			case "x": position.x = value; break;
 			case "y": position.y = value; break;
 			case "rpm":
-				foreach (WheelCollider wheel in new[] { car.frontL, car.frontR, car.backL, car.backR })
+				foreach (WheelCollider wheel in wheels)
 					wheel.rpm = value;
 				break;
 			case "air":
-				foreach (WheelCollider wheel in new[] { car.frontL, car.frontR, car.backL, car.backR })
+				foreach (WheelCollider wheel in wheels)
 					wheel.isGrounded = value == 0;
 				break;
 			case "pitch": car.transform.rotation = Quaternion.Euler(value, 90, 0); break;
