@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using System.Text;
 using StandIn;
@@ -145,7 +147,7 @@ public static class Commands
 
 	/// <summary>
 	/// What the screen shows: open screens, texts, bars, toggles and buttons that are shown, and in
-	/// the game scene the car and the music.
+	/// the game scene the cars, the camera, the terrain and its textures, the obstacle groups and the music.
 	/// </summary>
 	public static string Show()
 	{
@@ -178,11 +180,25 @@ public static class Commands
 			}
 		}
 		if (carController.instance != null && Host.scene == "gameScene") {
-			Transform car = carController.instance.transform;
-			text.AppendFormat(CultureInfo.InvariantCulture, "car at {0} rear torque {1} brake {2}\n", car.position, carController.instance.backL.motorTorque, carController.instance.backL.brakeTorque);
-			foreach (GameObject terrain in mainController.instance.terrains) {
+			foreach (GameObject go in Host.Objects()) {
+				carController car = go.GetComponent<carController>();
+				if (car != null && go.activeInHierarchy)
+					text.AppendFormat(CultureInfo.InvariantCulture, "car {0} at {1} rear torque {2} brake {3}\n", go.name, go.transform.position, car.backL.motorTorque, car.backL.brakeTorque);
+			}
+			text.Append("camera at " + GameObject.Find("CameraControll").transform.position + "\n");
+			mainController main = mainController.instance;
+			foreach (GameObject terrain in main.terrains) {
 				if (terrain.activeInHierarchy)
-					text.AppendFormat(CultureInfo.InvariantCulture, "terrain {0}: strips at x {1:0.##} and {2:0.##}\n", terrain.name, terrain.transform.GetChild(0).localPosition.x, terrain.transform.GetChild(1).localPosition.x);
+					text.AppendFormat(CultureInfo.InvariantCulture, "terrain {0}: strips at x {1:0.##} and {2:0.##}, textures {3} and {4}\n", terrain.name, terrain.transform.GetChild(0).localPosition.x, terrain.transform.GetChild(1).localPosition.x, main.stoneMat.mainTexture.name, main.grassMat.mainTexture.name);
+			}
+			foreach (GameObject group in GameObject.Find("PrefabManager").GetComponent<prefabManager>().groups) {
+				var xs = new List<float>();
+				for (int i = 0; i < group.transform.childCount; i++) {
+					if (group.transform.GetChild(i).gameObject.activeInHierarchy)
+						xs.Add(group.transform.GetChild(i).position.x);
+				}
+				text.AppendFormat(CultureInfo.InvariantCulture, "group {0}: {1} of {2} shown", group.name, xs.Count, group.transform.childCount);
+				text.Append(xs.Count > 0 ? string.Format(CultureInfo.InvariantCulture, ", x {0:0.##} to {1:0.##}\n", xs.Min(), xs.Max()) : "\n");
 			}
 		}
 		AudioSource music = SoundManager.instance != null ? SoundManager.instance.GetComponent<AudioSource>() : null;
