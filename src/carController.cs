@@ -156,7 +156,7 @@ public class carController : MonoBehaviour {
 				backL.brakeTorque = 10000;
 				backR.brakeTorque = 10000;
 				frontL.brakeTorque = 10000;
-				frontR.brakeTorque = 1000;
+				frontR.brakeTorque = 10000;
 				backL.motorTorque = 0;
 				backR.motorTorque = 0;
 				frontL.motorTorque = 0;
@@ -281,9 +281,9 @@ public class carController : MonoBehaviour {
 			backwheelR.transform.Rotate(-Vector3.left * 1000f * Time.deltaTime);
 		} else {
 			backwheelL.transform.position = backPosL;
-			backwheelL.transform.rotation = frontRotL;
+			backwheelL.transform.rotation = backRotL;
 			backwheelR.transform.position = backPosR;
-			backwheelR.transform.rotation = frontRotR;
+			backwheelR.transform.rotation = backRotR;
 		}
 
 	}

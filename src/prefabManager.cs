@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Xml;
 using System.IO;
+using System.Globalization;
 
 /// <summary>
 /// Reads eight positions per id from the theme's level file and moves the children of groups[0] to
@@ -265,39 +266,39 @@ public class prefabManager : MonoBehaviour
             tempPlayer.Id = int.Parse(node.GetAttribute("id"));
 
             // Each <val> needs all 24 children, x1 to z8. A missing one makes SelectSingleNode
-            // return null, and the InnerText read throws. float.Parse uses the current culture, so
-            // the file's decimal separator must match it.
-            tempPlayer.x1 = float.Parse(node.SelectSingleNode("x1").InnerText);
-            tempPlayer.y1 = float.Parse(node.SelectSingleNode("y1").InnerText);
-            tempPlayer.z1 = float.Parse(node.SelectSingleNode("z1").InnerText);
+            // return null, and the InnerText read throws. Values use a dot as the decimal
+            // separator, whatever the device's culture.
+            tempPlayer.x1 = float.Parse(node.SelectSingleNode("x1").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y1 = float.Parse(node.SelectSingleNode("y1").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z1 = float.Parse(node.SelectSingleNode("z1").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x2 = float.Parse(node.SelectSingleNode("x2").InnerText);
-            tempPlayer.y2 = float.Parse(node.SelectSingleNode("y2").InnerText);
-            tempPlayer.z2 = float.Parse(node.SelectSingleNode("z2").InnerText);
+            tempPlayer.x2 = float.Parse(node.SelectSingleNode("x2").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y2 = float.Parse(node.SelectSingleNode("y2").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z2 = float.Parse(node.SelectSingleNode("z2").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x3 = float.Parse(node.SelectSingleNode("x3").InnerText);
-            tempPlayer.y3 = float.Parse(node.SelectSingleNode("y3").InnerText);
-            tempPlayer.z3 = float.Parse(node.SelectSingleNode("z3").InnerText);
+            tempPlayer.x3 = float.Parse(node.SelectSingleNode("x3").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y3 = float.Parse(node.SelectSingleNode("y3").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z3 = float.Parse(node.SelectSingleNode("z3").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x4 = float.Parse(node.SelectSingleNode("x4").InnerText);
-            tempPlayer.y4 = float.Parse(node.SelectSingleNode("y4").InnerText);
-            tempPlayer.z4 = float.Parse(node.SelectSingleNode("z4").InnerText);
+            tempPlayer.x4 = float.Parse(node.SelectSingleNode("x4").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y4 = float.Parse(node.SelectSingleNode("y4").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z4 = float.Parse(node.SelectSingleNode("z4").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x5 = float.Parse(node.SelectSingleNode("x5").InnerText);
-            tempPlayer.y5 = float.Parse(node.SelectSingleNode("y5").InnerText);
-            tempPlayer.z5 = float.Parse(node.SelectSingleNode("z5").InnerText);
+            tempPlayer.x5 = float.Parse(node.SelectSingleNode("x5").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y5 = float.Parse(node.SelectSingleNode("y5").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z5 = float.Parse(node.SelectSingleNode("z5").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x6 = float.Parse(node.SelectSingleNode("x6").InnerText);
-            tempPlayer.y6 = float.Parse(node.SelectSingleNode("y6").InnerText);
-            tempPlayer.z6 = float.Parse(node.SelectSingleNode("z6").InnerText);
+            tempPlayer.x6 = float.Parse(node.SelectSingleNode("x6").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y6 = float.Parse(node.SelectSingleNode("y6").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z6 = float.Parse(node.SelectSingleNode("z6").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x7 = float.Parse(node.SelectSingleNode("x7").InnerText);
-            tempPlayer.y7 = float.Parse(node.SelectSingleNode("y7").InnerText);
-            tempPlayer.z7 = float.Parse(node.SelectSingleNode("z7").InnerText);
+            tempPlayer.x7 = float.Parse(node.SelectSingleNode("x7").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y7 = float.Parse(node.SelectSingleNode("y7").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z7 = float.Parse(node.SelectSingleNode("z7").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x8 = float.Parse(node.SelectSingleNode("x8").InnerText);
-            tempPlayer.y8 = float.Parse(node.SelectSingleNode("y8").InnerText);
-            tempPlayer.z8 = float.Parse(node.SelectSingleNode("z8").InnerText);
+            tempPlayer.x8 = float.Parse(node.SelectSingleNode("x8").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.y8 = float.Parse(node.SelectSingleNode("y8").InnerText, CultureInfo.InvariantCulture);
+            tempPlayer.z8 = float.Parse(node.SelectSingleNode("z8").InnerText, CultureInfo.InvariantCulture);
 
             // setPos reads the tempPlayer field rather than a parameter. It must run after all 24
             // values are assigned and before the next element overwrites them.

@@ -48,15 +48,19 @@ public class GameTests
 		string folder = Path.Combine(Path.GetTempPath(), "hillclimb-level-" + System.Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(folder);
 		string level = File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "Resources", "level1Data.xml"));
-		File.WriteAllText(Path.Combine(folder, "level1Data"), level.Replace("<x1>40</x1>", "<x1>41</x1>"));
+		File.WriteAllText(Path.Combine(folder, "level1Data"), level.Replace("<x1>40</x1>", "<x1>40.5</x1>"));
 		System.Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", folder);
+		// A device whose culture writes decimals with a comma.
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 		try {
 			Host.Reset();
 			Scenes.Register();
 			Host.Load("gameScene");
-			Assert.Equal(41f, Find("Coin1_1").transform.position.x);
+			Assert.Equal(40.5f, Find("Coin1_1").transform.position.x);
 			Assert.Empty(Host.errors);
 		} finally {
+			System.Globalization.CultureInfo.CurrentCulture = culture;
 			Directory.Delete(folder, true);
 		}
 	}
@@ -75,6 +79,7 @@ public class GameTests
 
 		play.Run("hold Brake", "wait 0.3");
 		Assert.Equal(10000f, car.backL.brakeTorque);
+		Assert.Equal(10000f, car.frontR.brakeTorque);
 		Assert.Equal(0f, car.backL.motorTorque);
 		play.Run("wait 0.2");
 		Assert.Equal(-1000f, car.backL.motorTorque);
