@@ -553,7 +553,7 @@ if (gameDb.getBestDist4 () - 50 <= GameAttribute.instance.distance && !bestDistB
     		if(fuelCnt >= 5 && fuelCnt != 0)
 		{
 			instance.fuelOff = 0f;
-		}else if(fuelCnt >= 2 && fuelCnt != -0.01f)
+		}else if(fuelCnt >= 1 && fuelCnt != -0.01f)
 		{
 			instance.fuelOff = -0.01f;
 		}else if(fuelCnt == 0 && fuelCnt != -0.016f)
@@ -587,11 +587,13 @@ if (gameDb.getBestDist4 () - 50 <= GameAttribute.instance.distance && !bestDistB
 							
 						}
 				}
-		// Runs every frame, so it keeps both toggles, the saved setting and music mute in step.
+		// Runs every frame, so it keeps both toggles, the saved setting and music mute in step;
+		// music is unmuted only while the game runs, so pause and game over keep it silent.
 		if (soundToggleTop.isOn) {
 						soundToggle.isOn = true;
 						gameDb.setSound ("true");
-						SoundManager.instance.Resume ();
+						if (GameAttribute.instance.isGameStart)
+							SoundManager.instance.Resume ();
 				} else if (!soundToggleTop.isOn) {
 						soundToggle.isOn = false;
 						gameDb.setSound ("false");

@@ -287,9 +287,12 @@ public class GameTests
 		play.Run("tap PauseBut", "toggle Sound");
 		Assert.True(GameUiControll.instance.soundToggleTop.isOn);
 		Assert.Equal("true", gameDb.getSound());
+		Assert.True(music.mute);
+		play.Run("tap ResumeBut");
 		Assert.False(music.mute);
 
-		play.Run("tap ResumeBut", "touch ground", "wait 2.1");
+		play.Run("touch ground", "wait 2.1");
+		Assert.True(music.mute);
 		Assert.DoesNotContain("[sound]", play.Run("touch Coin1_2"));
 	}
 

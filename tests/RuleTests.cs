@@ -28,7 +28,7 @@ public class RuleTests
 	public void EachRefuelStepsTheBurnOffsetByTheRefuelCount()
 	{
 		using var play = new Play("gameScene");
-		float[] offsets = { -0.016f, -0.016f, -0.01f, -0.01f, -0.01f, 0f, 0f };
+		float[] offsets = { -0.016f, -0.01f, -0.01f, -0.01f, -0.01f, 0f, 0f };
 		for (int i = 0; i < offsets.Length; i++) {
 			play.Run("touch Fuel" + (i + 1));
 			Assert.Equal(offsets[i], GameUiControll.instance.fuelOff);
