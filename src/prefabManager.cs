@@ -14,7 +14,7 @@ public class prefabManager : MonoBehaviour
     /// One &lt;val&gt; record from the level file. Id chooses the layout array, and the eight x/y/z
     /// triples become that layout's eight positions in order.
     /// </summary>
-    private struct Player
+    private struct LayoutRecord
     {
         public int Id;
         public float x1, y1, z1;
@@ -50,7 +50,7 @@ public class prefabManager : MonoBehaviour
             fileName = "level4Data";
         }
 
-        Players = new List<Player>();
+        layoutRecords = new List<LayoutRecord>();
 
     }
 
@@ -212,7 +212,7 @@ public class prefabManager : MonoBehaviour
     private float zoff = 5.5f, yoff=4f, xoff=100f;
     private WWW www;
     private TextAsset textXml;
-    private List<Player> Players;
+    private List<LayoutRecord> layoutRecords;
     private string fileName;
     /// <summary>
     /// Per-group call counters that pick the next layout. They start at 0 and are only ever
@@ -221,7 +221,7 @@ public class prefabManager : MonoBehaviour
     private int grp1Inc, grp2Inc, grp3Inc, grp4Inc, grp5Inc, grp6Inc, grp7Inc, grp8Inc, grp9Inc, grp10Inc;
 
     public static prefabManager instance;
-    Player tempPlayer;
+    LayoutRecord tempRecord;
     /// <summary>
     /// Parses the theme's level file once and fills the layout arrays by id. It then places groups
     /// 1 to 10 with their first layouts. Relies on Awake having already set fileName.
@@ -258,49 +258,49 @@ public class prefabManager : MonoBehaviour
         // so when an id repeats, the last one wins.
         foreach (XmlElement node in xmlDoc.SelectNodes("values/val"))
         {
-            // create temp player
-            tempPlayer = new Player();
+            // create temp record
+            tempRecord = new LayoutRecord();
 
             // The id attribute must be an integer or int.Parse throws. Ids outside 0 to 69 are
             // parsed but stored nowhere.
-            tempPlayer.Id = int.Parse(node.GetAttribute("id"));
+            tempRecord.Id = int.Parse(node.GetAttribute("id"));
 
             // Each <val> needs all 24 children, x1 to z8. A missing one makes SelectSingleNode
             // return null, and the InnerText read throws. Values use a dot as the decimal
             // separator, whatever the device's culture.
-            tempPlayer.x1 = float.Parse(node.SelectSingleNode("x1").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y1 = float.Parse(node.SelectSingleNode("y1").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z1 = float.Parse(node.SelectSingleNode("z1").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x1 = float.Parse(node.SelectSingleNode("x1").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y1 = float.Parse(node.SelectSingleNode("y1").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z1 = float.Parse(node.SelectSingleNode("z1").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x2 = float.Parse(node.SelectSingleNode("x2").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y2 = float.Parse(node.SelectSingleNode("y2").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z2 = float.Parse(node.SelectSingleNode("z2").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x2 = float.Parse(node.SelectSingleNode("x2").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y2 = float.Parse(node.SelectSingleNode("y2").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z2 = float.Parse(node.SelectSingleNode("z2").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x3 = float.Parse(node.SelectSingleNode("x3").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y3 = float.Parse(node.SelectSingleNode("y3").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z3 = float.Parse(node.SelectSingleNode("z3").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x3 = float.Parse(node.SelectSingleNode("x3").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y3 = float.Parse(node.SelectSingleNode("y3").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z3 = float.Parse(node.SelectSingleNode("z3").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x4 = float.Parse(node.SelectSingleNode("x4").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y4 = float.Parse(node.SelectSingleNode("y4").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z4 = float.Parse(node.SelectSingleNode("z4").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x4 = float.Parse(node.SelectSingleNode("x4").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y4 = float.Parse(node.SelectSingleNode("y4").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z4 = float.Parse(node.SelectSingleNode("z4").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x5 = float.Parse(node.SelectSingleNode("x5").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y5 = float.Parse(node.SelectSingleNode("y5").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z5 = float.Parse(node.SelectSingleNode("z5").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x5 = float.Parse(node.SelectSingleNode("x5").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y5 = float.Parse(node.SelectSingleNode("y5").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z5 = float.Parse(node.SelectSingleNode("z5").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x6 = float.Parse(node.SelectSingleNode("x6").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y6 = float.Parse(node.SelectSingleNode("y6").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z6 = float.Parse(node.SelectSingleNode("z6").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x6 = float.Parse(node.SelectSingleNode("x6").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y6 = float.Parse(node.SelectSingleNode("y6").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z6 = float.Parse(node.SelectSingleNode("z6").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x7 = float.Parse(node.SelectSingleNode("x7").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y7 = float.Parse(node.SelectSingleNode("y7").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z7 = float.Parse(node.SelectSingleNode("z7").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x7 = float.Parse(node.SelectSingleNode("x7").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y7 = float.Parse(node.SelectSingleNode("y7").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z7 = float.Parse(node.SelectSingleNode("z7").InnerText, CultureInfo.InvariantCulture);
 
-            tempPlayer.x8 = float.Parse(node.SelectSingleNode("x8").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.y8 = float.Parse(node.SelectSingleNode("y8").InnerText, CultureInfo.InvariantCulture);
-            tempPlayer.z8 = float.Parse(node.SelectSingleNode("z8").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.x8 = float.Parse(node.SelectSingleNode("x8").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.y8 = float.Parse(node.SelectSingleNode("y8").InnerText, CultureInfo.InvariantCulture);
+            tempRecord.z8 = float.Parse(node.SelectSingleNode("z8").InnerText, CultureInfo.InvariantCulture);
 
-            // setPos reads the tempPlayer field rather than a parameter. It must run after all 24
+            // setPos reads the tempRecord field rather than a parameter. It must run after all 24
             // values are assigned and before the next element overwrites them.
             setPos();
 
@@ -322,291 +322,291 @@ public class prefabManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Copies the current tempPlayer into the layout array for its id: id n fills group(n+1)Pos
+    /// Copies the current tempRecord into the layout array for its id: id n fills group(n+1)Pos
     /// with points 1 to 8 in order. Each call builds a new array and replaces any earlier one for
     /// that id.
     /// </summary>
     void setPos()
     {
-        if (tempPlayer.Id == 0)
+        if (tempRecord.Id == 0)
         {
-            group1Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group1Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 1)
+        else if (tempRecord.Id == 1)
         {
-            group2Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group2Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 2)
+        else if (tempRecord.Id == 2)
         {
-            group3Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group3Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 3)
+        else if (tempRecord.Id == 3)
         {
-            group4Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group4Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 4)
+        else if (tempRecord.Id == 4)
         {
-            group5Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group5Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 5)
+        else if (tempRecord.Id == 5)
         {
-            group6Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group6Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 6)
+        else if (tempRecord.Id == 6)
         {
-            group7Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group7Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 7)
+        else if (tempRecord.Id == 7)
         {
-            group8Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group8Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 8)
+        else if (tempRecord.Id == 8)
         {
-            group9Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group9Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 9)
+        else if (tempRecord.Id == 9)
         {
-            group10Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group10Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 10)
+        else if (tempRecord.Id == 10)
         {
-            group11Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group11Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 11)
+        else if (tempRecord.Id == 11)
         {
-            group12Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group12Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 12)
+        else if (tempRecord.Id == 12)
         {
-            group13Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group13Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 13)
+        else if (tempRecord.Id == 13)
         {
-            group14Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group14Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 14)
+        else if (tempRecord.Id == 14)
         {
-            group15Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group15Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 15)
+        else if (tempRecord.Id == 15)
         {
-            group16Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group16Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 16)
+        else if (tempRecord.Id == 16)
         {
-            group17Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group17Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 17)
+        else if (tempRecord.Id == 17)
         {
-            group18Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group18Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 18)
+        else if (tempRecord.Id == 18)
         {
-            group19Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group19Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 19)
+        else if (tempRecord.Id == 19)
         {
-            group20Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group20Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 20)
+        else if (tempRecord.Id == 20)
         {
-            group21Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group21Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 21)
+        else if (tempRecord.Id == 21)
         {
-            group22Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group22Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 22)
+        else if (tempRecord.Id == 22)
         {
-            group23Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group23Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 23)
+        else if (tempRecord.Id == 23)
         {
-            group24Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group24Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 24)
+        else if (tempRecord.Id == 24)
         {
-            group25Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group25Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 25)
+        else if (tempRecord.Id == 25)
         {
-            group26Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group26Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 26)
+        else if (tempRecord.Id == 26)
         {
-            group27Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group27Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 27)
+        else if (tempRecord.Id == 27)
         {
-            group28Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group28Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 28)
+        else if (tempRecord.Id == 28)
         {
-            group29Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group29Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 29)
+        else if (tempRecord.Id == 29)
         {
-            group30Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group30Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 30)
+        else if (tempRecord.Id == 30)
         {
-            group31Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group31Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 31)
+        else if (tempRecord.Id == 31)
         {
-            group32Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group32Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 32)
+        else if (tempRecord.Id == 32)
         {
-            group33Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group33Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 33)
+        else if (tempRecord.Id == 33)
         {
-            group34Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group34Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 34)
+        else if (tempRecord.Id == 34)
         {
-            group35Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group35Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 35)
+        else if (tempRecord.Id == 35)
         {
-            group36Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group36Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 36)
+        else if (tempRecord.Id == 36)
         {
-            group37Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group37Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 37)
+        else if (tempRecord.Id == 37)
         {
-            group38Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group38Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 38)
+        else if (tempRecord.Id == 38)
         {
-            group39Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group39Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 39)
+        else if (tempRecord.Id == 39)
         {
-            group40Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group40Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 40)
+        else if (tempRecord.Id == 40)
         {
-            group41Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group41Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 41)
+        else if (tempRecord.Id == 41)
         {
-            group42Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group42Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 42)
+        else if (tempRecord.Id == 42)
         {
-            group43Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group43Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 43)
+        else if (tempRecord.Id == 43)
         {
-            group44Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group44Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 44)
+        else if (tempRecord.Id == 44)
         {
-            group45Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group45Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 45)
+        else if (tempRecord.Id == 45)
         {
-            group46Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group46Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 46)
+        else if (tempRecord.Id == 46)
         {
-            group47Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group47Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 47)
+        else if (tempRecord.Id == 47)
         {
-            group48Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group48Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 48)
+        else if (tempRecord.Id == 48)
         {
-            group49Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group49Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 49)
+        else if (tempRecord.Id == 49)
         {
-            group50Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group50Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 50)
+        else if (tempRecord.Id == 50)
         {
-            group51Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group51Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 51)
+        else if (tempRecord.Id == 51)
         {
-            group52Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };;
+            group52Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };;
         }
-        else if (tempPlayer.Id == 52)
+        else if (tempRecord.Id == 52)
         {
-            group53Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group53Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 53)
+        else if (tempRecord.Id == 53)
         {
-            group54Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group54Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 54)
+        else if (tempRecord.Id == 54)
         {
-            group55Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group55Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 55)
+        else if (tempRecord.Id == 55)
         {
-            group56Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group56Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 56)
+        else if (tempRecord.Id == 56)
         {
-            group57Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group57Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 57)
+        else if (tempRecord.Id == 57)
         {
-            group58Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group58Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 58)
+        else if (tempRecord.Id == 58)
         {
-            group59Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group59Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 59)
+        else if (tempRecord.Id == 59)
         {
-            group60Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group60Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 60)
+        else if (tempRecord.Id == 60)
         {
-            group61Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group61Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 61)
+        else if (tempRecord.Id == 61)
         {
-            group62Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group62Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 62)
+        else if (tempRecord.Id == 62)
         {
-            group63Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group63Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 63)
+        else if (tempRecord.Id == 63)
         {
-            group64Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group64Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 64)
+        else if (tempRecord.Id == 64)
         {
-            group65Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group65Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 65)
+        else if (tempRecord.Id == 65)
         {
-            group66Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group66Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 66)
+        else if (tempRecord.Id == 66)
         {
-            group67Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group67Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 67)
+        else if (tempRecord.Id == 67)
         {
-            group68Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group68Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 68)
+        else if (tempRecord.Id == 68)
         {
-            group69Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group69Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
-        else if (tempPlayer.Id == 69)
+        else if (tempRecord.Id == 69)
         {
-            group70Pos = new Vector3[] { new Vector3(tempPlayer.x1, tempPlayer.y1, tempPlayer.z1), new Vector3(tempPlayer.x2, tempPlayer.y2, tempPlayer.z2), new Vector3(tempPlayer.x3, tempPlayer.y3, tempPlayer.z3), new Vector3(tempPlayer.x4, tempPlayer.y4, tempPlayer.z4), new Vector3(tempPlayer.x5, tempPlayer.y5, tempPlayer.z5), new Vector3(tempPlayer.x6, tempPlayer.y6, tempPlayer.z6), new Vector3(tempPlayer.x7, tempPlayer.y7, tempPlayer.z7), new Vector3(tempPlayer.x8, tempPlayer.y8, tempPlayer.z8) };
+            group70Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
 
     }
