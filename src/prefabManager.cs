@@ -534,7 +534,7 @@ public class prefabManager : MonoBehaviour
         }
         else if (tempRecord.Id == 51)
         {
-            group52Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };;
+            group52Pos = new Vector3[] { new Vector3(tempRecord.x1, tempRecord.y1, tempRecord.z1), new Vector3(tempRecord.x2, tempRecord.y2, tempRecord.z2), new Vector3(tempRecord.x3, tempRecord.y3, tempRecord.z3), new Vector3(tempRecord.x4, tempRecord.y4, tempRecord.z4), new Vector3(tempRecord.x5, tempRecord.y5, tempRecord.z5), new Vector3(tempRecord.x6, tempRecord.y6, tempRecord.z6), new Vector3(tempRecord.x7, tempRecord.y7, tempRecord.z7), new Vector3(tempRecord.x8, tempRecord.y8, tempRecord.z8) };
         }
         else if (tempRecord.Id == 52)
         {
