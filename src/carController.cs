@@ -89,10 +89,10 @@ public class carController : MonoBehaviour {
 		if(camera.transform.position.z > 10){
 			// The camera sits 15 ahead and 2.6 above the car. Past z 10 it snaps back to 10 and
 			// the offset is not added.
-			camera.transform.position = new Vector3 (transform.position .x + 15,transform.position.y -(-2.6f),10);
+			camera.transform.position = new Vector3 (transform.position .x + 15,transform.position.y + 2.6f,10);
 		}else{
 			// camZoomOff is added every step, so the zoom speeds up as the offset builds.
-			camera.transform.position = new Vector3 (transform.position .x + 15,transform.position.y -(-2.6f),camera.transform.position.z + camZoomOff);
+			camera.transform.position = new Vector3 (transform.position .x + 15,transform.position.y + 2.6f,camera.transform.position.z + camZoomOff);
 		}
 
 		// A held touch or mouse button also blocks this, even with accPress false. Otherwise
