@@ -154,7 +154,7 @@ public class GameUiControll : MonoBehaviour {
 
 					// One flip bonus per jump: flip stays active until landing, so repeated
 					// rotation in the same air time adds nothing more.
-					if(carController.instance.roatate() >= 0.7f && !flip.active)
+					if(carController.instance.rotate() >= 0.7f && !flip.active)
 					{
 						flip.active = true;
 				
@@ -162,7 +162,7 @@ public class GameUiControll : MonoBehaviour {
 						GameAttribute.instance.coin = GameAttribute.instance.coin + 50;
 						gameDb.setTotalCoin(gameDb.getTotalCoin() + 50);
 						flipCnt[1]++;
-					}else if(carController.instance.roatate() <= -0.7f && !flip.active)
+					}else if(carController.instance.rotate() <= -0.7f && !flip.active)
 					{
 						flip.active = true;
 					

@@ -117,7 +117,7 @@ public class carController : MonoBehaviour {
 
 	}
 
-	public float roatate(){
+	public float rotate(){
 		return rg.rotation.x;
 	}
 
