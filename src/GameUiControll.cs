@@ -121,7 +121,7 @@ public class GameUiControll : MonoBehaviour {
 	private bool airTimeFinish = true;
 	private int cnt;
 	private int airCnt;
-	private float Val;
+	private float airTimeCoins;
 	private float lifeVal;
 	void Update () {
 		// While the load screen shows, the whole frame is skipped, input included.
@@ -175,12 +175,12 @@ public class GameUiControll : MonoBehaviour {
 					// so 30 airborne frames show about 9 coins, from frame 100 on 0.7 and from
 					// frame 150 on 0.9.
 					if(airCnt <= 10){
-						Val = 0;
+						airTimeCoins = 0;
 					}else if(airCnt >= 150){
-						Val = Val + 0.9f;
+						airTimeCoins = airTimeCoins + 0.9f;
 						cnt++;
 					}else if(airCnt >= 100){
-						Val = Val + 0.7f;
+						airTimeCoins = airTimeCoins + 0.7f;
 						cnt++;
 					}else if(airCnt >= 10){
 						if(!airTime.active)
@@ -188,13 +188,13 @@ public class GameUiControll : MonoBehaviour {
 							airTime.active = true;
 						}
 						
-						Val = Val + 0.5f;
+						airTimeCoins = airTimeCoins + 0.5f;
 						cnt++;
 					}
 					airCnt++;
 					if(cnt >= 0){
 						cnt = 0;
-						airTimeText.text = "AirTime + "+(int)Val+" Coins";
+						airTimeText.text = "AirTime + "+(int)airTimeCoins+" Coins";
 					}
 				}
 			}else{
@@ -207,10 +207,10 @@ public class GameUiControll : MonoBehaviour {
 					flip.active = false;
 					airTimeFinish = false;
 					StartCoroutine("airTimeDisable");
-					GameAttribute.instance.coin = GameAttribute.instance.coin + (int)Val;
-					gameDb.setTotalCoin(gameDb.getTotalCoin() + (int)Val);
-					flipCnt[0] = flipCnt[0] + (int)Val;
-					Val = 0;
+					GameAttribute.instance.coin = GameAttribute.instance.coin + (int)airTimeCoins;
+					gameDb.setTotalCoin(gameDb.getTotalCoin() + (int)airTimeCoins);
+					flipCnt[0] = flipCnt[0] + (int)airTimeCoins;
+					airTimeCoins = 0;
 				}
 			}
 
