@@ -69,7 +69,7 @@ public class menuUiControl : MonoBehaviour {
 		gameDb.setTheme(cur);
 		// Activation waits for LoadComplete, so clicking a theme early still switches scenes once
 		// loading has begun.
-		StartCoroutine ("loadd");
+		StartCoroutine ("activateScene");
 		loadText.gameObject.SetActive (true);
 		pgBar.SetActive (true);
 	}
@@ -80,7 +80,7 @@ public class menuUiControl : MonoBehaviour {
 		LoadComplete = true;
 		yield return async;
 	}
-	IEnumerator loadd(){
+	IEnumerator activateScene(){
 		while (!LoadComplete) {
 			yield return 0;	
 		}
