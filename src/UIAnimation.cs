@@ -9,7 +9,7 @@ public class UIAnimation : MonoBehaviour
 
     /// <summary>
     /// Members mirror LeanTweenType names one for one, so a chosen value maps to the ease of the
-    /// same name in buttons.
+    /// same name in moveButton.
     /// </summary>
     public enum animationType
     {
@@ -59,8 +59,8 @@ public class UIAnimation : MonoBehaviour
     /// </summary>
     Button but;
     /// <summary>
-    /// These values are what buttons receives and what STATE holds; any value other than StartAnim
-    /// is handled as the reverse direction.
+    /// These values are what moveButton receives and what STATE holds; any value other than
+    /// StartAnim is handled as the reverse direction.
     /// </summary>
     private const int StartAnim = 1;
     private const int ReverseAnim = 2;
@@ -88,7 +88,7 @@ public class UIAnimation : MonoBehaviour
     public animationType animationReverse = animationType.notUsed;
 
     /// <summary>
-    /// Holds StartAnim or ReverseAnim; it changes only in Start and buttons.
+    /// Holds StartAnim or ReverseAnim; it changes only in Start and moveButton.
     /// </summary>
     int STATE;
     Vector2 startPos;
@@ -148,7 +148,7 @@ public class UIAnimation : MonoBehaviour
     /// </summary>
     public void StartAnimation()
     {
-        buttons(StartAnim);
+        moveButton(StartAnim);
     }
 
     /// <summary>
@@ -156,7 +156,7 @@ public class UIAnimation : MonoBehaviour
     /// </summary>
     public void ReverseAnimation()
     {
-        buttons(ReverseAnim);
+        moveButton(ReverseAnim);
     }
 
     /// <summary>
@@ -197,7 +197,7 @@ public class UIAnimation : MonoBehaviour
     {
         LeanTween.scale(but.image.rectTransform, new Vector3(1, 1, 1), 1).setDelay(0);
     }
-    void buttons(int state)
+    void moveButton(int state)
     {
         // STATE is set before any tween is created, so curState reports the requested state at
         // once, even while the move is still waiting out its delay or running.
