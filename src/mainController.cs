@@ -104,18 +104,18 @@ public class mainController : MonoBehaviour {
 				if(terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x<=TargetRight){
 					// Wrap: e.g. partner at x 200 moves this strip to 800, keeping the pair 600
 					// apart.
-					strip1.x=+terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x+Height;
+					strip1.x=terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x+Height;
 				}else{
 					strip1.x-=GameAttribute.instance.bgSpeed;
 				}
 				if(terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x<=TargetRight){
-					strip2.x=+terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x+Height;
+					strip2.x=terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x+Height;
 				}else{
 					strip2.x-=GameAttribute.instance.bgSpeed;
 				}
 			}else  if(scrollLeftMove){
 				if(terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x>=TargetLeft){
-					strip1.x=+terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x-Height;
+					strip1.x=terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x-Height;
 				}else{
 					// Leftward scrolling runs at half of bgSpeed.
 					strip1.x+=GameAttribute.instance.bgSpeed/2;
