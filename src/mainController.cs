@@ -25,7 +25,7 @@ public class mainController : MonoBehaviour {
 	/// <summary>
 	/// Distance one strip is placed from the other when it wraps.
 	/// </summary>
-	private int Height = 600;
+	private int stripDistance = 600;
 	/// <summary>
 	/// A strip at or left of this x jumps to 600 past its partner; moving left, it jumps back at or
 	/// right of TargetLeft.
@@ -104,24 +104,24 @@ public class mainController : MonoBehaviour {
 				if(terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x<=TargetRight){
 					// Wrap: e.g. partner at x 200 moves this strip to 800, keeping the pair 600
 					// apart.
-					strip1.x=terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x+Height;
+					strip1.x=terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x+stripDistance;
 				}else{
 					strip1.x-=GameAttribute.instance.bgSpeed;
 				}
 				if(terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x<=TargetRight){
-					strip2.x=terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x+Height;
+					strip2.x=terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x+stripDistance;
 				}else{
 					strip2.x-=GameAttribute.instance.bgSpeed;
 				}
 			}else  if(scrollLeftMove){
 				if(terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x>=TargetLeft){
-					strip1.x=terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x-Height;
+					strip1.x=terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x-stripDistance;
 				}else{
 					// Leftward scrolling runs at half of bgSpeed.
 					strip1.x+=GameAttribute.instance.bgSpeed/2;
 				}
 				if(terrains[gameDb.getTheme()].transform.GetChild(1).transform.localPosition.x>=TargetLeft){
-					strip2.x=terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x-Height;
+					strip2.x=terrains[gameDb.getTheme()].transform.GetChild(0).transform.localPosition.x-stripDistance;
 				}else{
 					strip2.x+=GameAttribute.instance.bgSpeed/2;
 				}
