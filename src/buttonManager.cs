@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class buttonManager : MonoBehaviour {
-	public buttonManager(){}
 	// Use this for initialization
 	void Start () {
 	
