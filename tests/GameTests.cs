@@ -5,7 +5,7 @@ using Xunit;
 using static Play;
 
 /// <summary>
-/// The game scene jobs, G1 to G17.
+/// The game scene jobs.
 /// </summary>
 public class GameTests
 {

@@ -4,7 +4,7 @@ using Xunit;
 using static Play;
 
 /// <summary>
-/// The title and menu jobs, M1 to M9.
+/// The title and menu jobs.
 /// </summary>
 public class MenuTests
 {

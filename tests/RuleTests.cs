@@ -3,7 +3,7 @@ using Xunit;
 using static Play;
 
 /// <summary>
-/// The rules the game jobs rest on, and the two mended slips.
+/// The rules the game jobs rest on.
 /// </summary>
 public class RuleTests
 {
